@@ -44,9 +44,8 @@ namespace Arg2Data.Internals
                 segment.SignScale = reader.ReadByte(currentPosition + 4);
                 segment.Radius = reader.ReadUInt16(currentPosition + 6);
 
-                // Only commands 0x50 and 0x70 move the position forward, so any other command
-                // reads the same offset again on every pass.
-                if (segment.Command == 0x50)
+                // Every segment other than 0x70 is 8 bytes long.
+                if (segment.Command != 0x70)
                 {
                     currentPosition += 8;
                 }

@@ -22,7 +22,7 @@ namespace Arg2Data.Tests
         }
 
         [Fact]
-        public void ReadBestLineReadsHeaderAndSegmentsUpToTheZeroPair()
+        public void ReadBestLineReadsHeaderAndEightOrTwelveByteSegmentsUpToTheZeroPair()
         {
             string path = WriteFile(writer =>
             {
@@ -32,6 +32,7 @@ namespace Arg2Data.Tests
                 writer.Write((UInt16)3);
                 writer.Write((UInt16)4);
                 writer.Write(new byte[] { 5, 0x50, 0x00, 0x01, 7, 0xEE, 0x10, 0x27 });
+                writer.Write(new byte[] { 4, 0x30, 0x03, 0x00, 1, 0xEE, 0x40, 0x00 });
                 writer.Write(new byte[] { 6, 0x70, 0x02, 0x00, 8, 0xEE, 0x20, 0x00, 9, 0xEE, 0x30, 0x00 });
                 writer.Write(new byte[] { 0, 0 });
             });
@@ -39,10 +40,10 @@ namespace Arg2Data.Tests
             TrackBestLine bestLine = TrackReader.ReadBestLine(path, 2);
 
             Assert.Equal(new Int32[] { 10, 1, 20, 0x1234, 2, 3, 4 }, new Int32[] { bestLine.Header.LineStartX, bestLine.Header.LineStartXHigh, bestLine.Header.LineStartY, bestLine.Header.Unknown1, bestLine.Header.Unknown2, bestLine.Header.Unknown3, bestLine.Header.Unknown4 });
-            Assert.Equal(2, bestLine.BestLineSegments.Count);
+            Assert.Equal(new Int32[] { 0x50, 0x30, 0x70 }, bestLine.BestLineSegments.ConvertAll(segment => (Int32)segment.Command));
             TrackBestLineSegment first = bestLine.BestLineSegments[0];
             Assert.Equal(new Int32[] { 5, 0x50, 0x100, 7, 10000 }, new Int32[] { first.Length, first.Command, first.Correction, first.SignScale, first.Radius });
-            TrackBestLineSegment last = bestLine.BestLineSegments[1];
+            TrackBestLineSegment last = bestLine.BestLineSegments[2];
             Assert.Equal(new Int32[] { 6, 0x70, 2, 8, 0x20, 9, 0x30 }, new Int32[] { last.Length, last.Command, last.Correction, last.SignScale, last.Radius, last.Sign0x70, last.Radius0x70 });
         }
 
