@@ -22,7 +22,7 @@ namespace Arg2Data.IO
         /// </summary>
         internal UInt16 ReadUInt16(int position)
         {
-            using (System.IO.BinaryReader reader = new BinaryReader(new FileStream(_path, System.IO.FileMode.Open, System.IO.FileAccess.Read)))
+            using (BinaryReader reader = new BinaryReader(new FileStream(_path, FileMode.Open, FileAccess.Read)))
             {
                 reader.BaseStream.Position = position;
                 return reader.ReadUInt16();
@@ -31,7 +31,7 @@ namespace Arg2Data.IO
 
         internal Int16 ReadInt16(int position)
         {
-            using (System.IO.BinaryReader reader = new BinaryReader(new FileStream(_path, System.IO.FileMode.Open, System.IO.FileAccess.Read)))
+            using (BinaryReader reader = new BinaryReader(new FileStream(_path, FileMode.Open, FileAccess.Read)))
             {
                 reader.BaseStream.Position = position;
                 return reader.ReadInt16();
@@ -40,7 +40,7 @@ namespace Arg2Data.IO
 
         internal Int32 ReadInt32(int position)
         {
-            using (System.IO.BinaryReader reader = new BinaryReader(new FileStream(_path, System.IO.FileMode.Open, System.IO.FileAccess.Read)))
+            using (BinaryReader reader = new BinaryReader(new FileStream(_path, FileMode.Open, FileAccess.Read)))
             {
                 reader.BaseStream.Position = position;
                 return reader.ReadInt32();
@@ -49,7 +49,7 @@ namespace Arg2Data.IO
 
         internal byte ReadByte(int position)
         {
-            using (System.IO.BinaryReader reader = new BinaryReader(new FileStream(_path, System.IO.FileMode.Open, System.IO.FileAccess.Read)))
+            using (BinaryReader reader = new BinaryReader(new FileStream(_path, FileMode.Open, FileAccess.Read)))
             {
                 reader.BaseStream.Position = position;
                 return reader.ReadByte();
@@ -62,7 +62,7 @@ namespace Arg2Data.IO
         /// </summary>
         internal byte[] ReadBytes(int position, int count)
         {
-            using (System.IO.BinaryReader reader = new BinaryReader(new FileStream(_path, System.IO.FileMode.Open, System.IO.FileAccess.Read)))
+            using (BinaryReader reader = new BinaryReader(new FileStream(_path, FileMode.Open, FileAccess.Read)))
             {
                 reader.BaseStream.Position = position;
                 return reader.ReadBytes(count);
