@@ -38,8 +38,8 @@ namespace Arg2Data.Internals
                     break;
 
                 TrackBestLineSegment segment = new TrackBestLineSegment();
-                segment.Length = reader.ReadByte(currentPosition);
-                segment.Command = reader.ReadByte(currentPosition + 1);
+                segment.Length = length;
+                segment.Command = command;
                 segment.Correction = reader.ReadUInt16(currentPosition + 2);
                 segment.SignScale = reader.ReadByte(currentPosition + 4);
                 segment.Radius = reader.ReadUInt16(currentPosition + 6);
