@@ -1,5 +1,3 @@
-using Arg2Data.Entities;
-
 namespace Arg2Data.Internals
 {
     /// <summary>
